@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class MouseDetector : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
+{
+    public Texture2D cursorArrow;
+
+    void Start()
+    {
+        Cursor.SetCursor(cursorArrow, Vector2.zero, CursorMode.ForceSoftware);
+    }
+
+    public void OnPointerEnter(PointerEventData eventData)
+    {
+        Debug
+            .Log(
+                "Mouse enter");
+        Cursor.visible = true;
+    }
+
+    public void OnPointerExit(PointerEventData eventData)
+    {
+        Debug
+            .Log(
+                "Mouse exit");
+        Cursor.visible = false;
+    }
+}
