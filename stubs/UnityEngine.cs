@@ -33,7 +33,6 @@ public class GameObject : Object
     public List<Component> components = new();
     public Transform transform;
     public bool activeSelf = true;
-    public GameObject gameObject => this;
     public GameObject(string name) { this.name = name; transform = new() { gameObject = this }; all.Add(this); }
     public static GameObject Find(string name) => all.Find(o => o.name == name);
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();

@@ -15,8 +15,8 @@ public class Pencil : MonoBehaviour
 
     void Start()
     {
-        container = GameObject.Find("Container").gameObject;
-        lead = GameObject.Find("Lead").gameObject;
+        container = GameObject.Find("Container");
+        lead = GameObject.Find("Lead");
         leadColor = lead.GetComponent<MeshRenderer>();
         pencilColor = transform.GetComponent<MeshRenderer>();
         OnEdit ();

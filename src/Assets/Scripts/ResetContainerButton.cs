@@ -6,7 +6,7 @@ public class ResetContainerButton : MonoBehaviour
 
     void Start()
     {
-        container = GameObject.Find("Container").gameObject;
+        container = GameObject.Find("Container");
     }
 
     public void ResetContainer()
