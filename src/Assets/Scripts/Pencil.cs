@@ -9,16 +9,16 @@ public class Pencil : MonoBehaviour
     public Slider green;
     public Slider blue;
     public Slider A;
-    MeshRenderer pencilColor;
-    MeshRenderer leadColor;
+    MeshRenderer pencilRenderer;
+    MeshRenderer leadRenderer;
     public Color color;
 
     void Start()
     {
         container = GameObject.Find("Container");
         lead = GameObject.Find("Lead");
-        leadColor = lead.GetComponent<MeshRenderer>();
-        pencilColor = transform.GetComponent<MeshRenderer>();
+        leadRenderer = lead.GetComponent<MeshRenderer>();
+        pencilRenderer = transform.GetComponent<MeshRenderer>();
         OnEdit ();
     }
 
@@ -33,15 +33,15 @@ public class Pencil : MonoBehaviour
 
     public void OnEdit()
     {
-        color = pencilColor.material.color;
+        color = pencilRenderer.material.color;
         color.r = red.value;
         color.g = green.value;
         color.b = blue.value;
         color.a = A.value;
 
-        pencilColor.material.color = color;
-        pencilColor.material.SetColor("_EmissionColor", color);
-        leadColor.material.color = color;
-        leadColor.material.SetColor("_EmissionColor", color);
+        pencilRenderer.material.color = color;
+        pencilRenderer.material.SetColor("_EmissionColor", color);
+        leadRenderer.material.color = color;
+        leadRenderer.material.SetColor("_EmissionColor", color);
     }
 }
